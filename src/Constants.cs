@@ -1,0 +1,4 @@
+public static class Constants
+{
+    public const float TURN_DURATION = 0.5f;
+}

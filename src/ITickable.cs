@@ -1,0 +1,5 @@
+public interface ITickable
+{
+    void Tick(float turnDuration);
+    void LateTick(float turnDuration);
+}

@@ -1,0 +1,1 @@
+public enum Orientation { UP, DOWN, LEFT, RIGHT }
