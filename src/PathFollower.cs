@@ -68,14 +68,14 @@ public class PathFollower : MonoBehaviour, ITickable
                 anim.SetInteger("x_dir", -1);
                 anim.SetInteger("y_dir", 0);
                 torch.transform.rotation = Quaternion.Euler(0, 0, 90);
-                torch.transform.localPosition = new Vector3(-0.36f, 0f-0.09f, 0);
+                torch.transform.localPosition = new Vector3(-0.36f, -0.09f, 0);
 
                 break;
             case Orientation.RIGHT:
                 anim.SetInteger("x_dir", 1);
                 anim.SetInteger("y_dir", 0);
                 torch.transform.rotation = Quaternion.Euler(0, 0, -90);
-                torch.transform.localPosition = new Vector3(0.36f, 0f-0.09f, 0);
+                torch.transform.localPosition = new Vector3(0.36f, -0.09f, 0);
 
                 break;
         }
